@@ -1,0 +1,34 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace PeldaVia.Tests
+{
+    /// <summary>
+    /// Starts the program through Program.Main with this process's own arguments, prints the main
+    /// window's state once it is idle, and closes it. Tests run it as a child process, because
+    /// Form1 reads its path from the process's command line.
+    /// </summary>
+    public static class Probe
+    {
+        public static int Main(string[] args)
+        {
+            Application.Idle += Report;
+            typeof(Form1).Assembly.GetType("PeldaVia.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+            return 0;
+        }
+
+        static void Report(object sender, EventArgs e)
+        {
+            Application.Idle -= Report;
+            var form = (Form1)Application.OpenForms[0];
+            var ui = new Ui(form);
+            Console.WriteLine("title=" + form.Text);
+            Console.WriteLine("page=" + form.ImageNumNow);
+            Console.WriteLine("path=" + form.CurrentPath);
+            Console.WriteLine("picWidth=" + ui.Pic("pic_Main").Width);
+            Console.WriteLine("panelWidth=" + ui.Get<Panel>("panel_Image").ClientSize.Width);
+            form.Close();
+        }
+    }
+}
