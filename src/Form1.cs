@@ -837,7 +837,7 @@ namespace PeldaVia {
                             // The selection is pinned to the current folder's row, so any click
                             // moves it back there. The row acts as a position marker, not as a
                             // chooser.
-                            if ((view_List.Rows.Count > currentDirNum) && (view_List.CurrentRow.Index != currentDirNum)) {
+                            if ((view_List.Rows.Count > currentDirNum) && view_List.CurrentRow != null && (view_List.CurrentRow.Index != currentDirNum)) {
                                 view_List.Rows[currentDirNum].Selected = true;
                                 view_List.CurrentRow.Selected = false;
                             }

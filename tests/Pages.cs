@@ -12,7 +12,7 @@ namespace PeldaVia.Tests
     /// </summary>
     public static class Pages
     {
-        public static string Folder(params string[] names) => FolderAt(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()), names);
+        public static string Folder(params string[] names) => FolderAt(Path.Combine(Path.GetTempPath(), "peldavia-tests", Path.GetRandomFileName()), names);
 
         public static string FolderAt(string dir, params string[] names)
         {

@@ -1,0 +1,51 @@
+using System;
+using System.Diagnostics;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace PeldaVia.Tests
+{
+    /// <summary>
+    /// The main window as Program builds it, shown on the test's thread with default settings,
+    /// with the message pump run by hand.
+    /// </summary>
+    public sealed class Viewer : IDisposable
+    {
+        public readonly Form1 Form;
+        public readonly Ui Ui;
+
+        public Viewer(string folder = null)
+        {
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            Properties.Settings.Default.Reset();
+            Form = new Form1();
+            Ui = new Ui(Form);
+            Form.Show();
+            Pump();
+            if (folder != null) Form.LoadFolder(folder);
+        }
+
+        public int Page => Form.ImageNumNow;
+
+        public PictureBox Main => Ui.Pic("pic_Main");
+
+        public void Key(Keys key) => Ui.Call("Form1_KeyDown", Form, new KeyEventArgs(key));
+
+        public void Pump(int milliseconds = 30)
+        {
+            var watch = Stopwatch.StartNew();
+            do
+            {
+                Application.DoEvents();
+                Thread.Sleep(5);
+            } while (watch.ElapsedMilliseconds < milliseconds);
+        }
+
+        public void Dispose()
+        {
+            if (!Form.IsDisposed) Form.Close();
+            Form.Dispose();
+            Pump();
+        }
+    }
+}
