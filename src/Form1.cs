@@ -951,6 +951,8 @@ namespace PeldaVia {
         private void btn_OK_Click(object sender, EventArgs e) {
             uiSetting.Enabled = false;
             uiSetting.Visible = false;
+            // The keys go to Form1_KeyDown again, not to the hidden panel's last focused control.
+            this.Focus();
         }
 
         private void pic_Bar_MouseDown(object sender, MouseEventArgs e) {

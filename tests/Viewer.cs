@@ -6,18 +6,18 @@ using System.Windows.Forms;
 namespace PeldaVia.Tests
 {
     /// <summary>
-    /// The main window as Program builds it, shown on the test's thread with default settings,
-    /// with the message pump run by hand.
+    /// The main window as Program builds it, shown on the test's thread (with default settings
+    /// unless told otherwise), with the message pump run by hand.
     /// </summary>
     public sealed class Viewer : IDisposable
     {
         public readonly Form1 Form;
         public readonly Ui Ui;
 
-        public Viewer(string folder = null)
+        public Viewer(string folder = null, bool resetSettings = true)
         {
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            Properties.Settings.Default.Reset();
+            if (resetSettings) Properties.Settings.Default.Reset();
             Form = new Form1();
             Ui = new Ui(Form);
             Form.Show();
@@ -28,6 +28,8 @@ namespace PeldaVia.Tests
         public int Page => Form.ImageNumNow;
 
         public PictureBox Main => Ui.Pic("pic_Main");
+
+        public Ui Setting => new Ui(Ui.Get<UISetting>("uiSetting"));
 
         public void Key(Keys key) => Ui.Call("Form1_KeyDown", Form, new KeyEventArgs(key));
 
