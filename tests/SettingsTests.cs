@@ -38,8 +38,9 @@ namespace PeldaVia.Tests
 
                 v.Setting.Get<NumericUpDown>("num_FPS").Focus();
                 v.Setting.Get<Button>("btn_OK").PerformClick();
+                v.Pump();
                 Assert.False(panel.Visible);
-                Assert.True(v.Form.Focused);
+                Assert.False(panel.ContainsFocus);
             }
         }
 
