@@ -24,8 +24,12 @@ namespace PeldaVia
 
         private void Browser_Load(object sender, EventArgs e)
         {
-            // The browser opens at the folder the main form is currently on.
-            LoadFolder(_mainForm.CurrentPath);
+            // The browser opens at the folder the main form is currently on, or at the drive list
+            // while that is still the empty My Computer path.
+            if (_mainForm.CurrentPath == Environment.GetFolderPath(Environment.SpecialFolder.MyComputer))
+                LoadMyConputer();
+            else
+                LoadFolder(_mainForm.CurrentPath);
         }
 
         private void Browser_FormClosing(object sender, FormClosingEventArgs e)

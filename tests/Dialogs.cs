@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace PeldaVia.Tests
@@ -35,7 +36,11 @@ namespace PeldaVia.Tests
             }
         }
 
+        /// <summary>
+        /// The control's text and its children's; Mono's message box draws its message itself.
+        /// </summary>
         public static string Texts(Control control) =>
-            control.Text + "\n" + string.Join("\n", control.Controls.Cast<Control>().Select(Texts));
+            control.Text + "\n" + control.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(control) +
+            "\n" + string.Join("\n", control.Controls.Cast<Control>().Select(Texts));
     }
 }
