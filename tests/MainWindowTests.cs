@@ -64,11 +64,18 @@ namespace PeldaVia.Tests
         }
 
         [Fact]
-        public void SeekBarJumpsToThePageUnderThePointer()
+        public void SeekBarShowsUnderThePointerAndJumpsToThePageThere()
         {
             using (var v = new Viewer(Comic()))
             {
                 var back = v.Ui.Pic("pic_BarBack");
+                var panel = v.Ui.Get<Panel>("panel_Image");
+                v.Ui.Call("Image_MouseMove", panel, new MouseEventArgs(MouseButtons.None, 0, 100, panel.Height - 1, 0));
+                Assert.True(back.Visible && v.Ui.Get<ToolStrip>("toolStrip_PlayCtrlBar").Visible);
+                v.Ui.Call("Image_MouseMove", panel, new MouseEventArgs(MouseButtons.None, 0, 100, 100, 0));
+                Assert.False(back.Visible || v.Ui.Get<ToolStrip>("toolStrip_PlayCtrlBar").Visible);
+                v.Ui.Call("Image_MouseMove", panel, new MouseEventArgs(MouseButtons.None, 0, 30, panel.Height - 85, 0));
+                Assert.True(back.Visible);
                 v.Ui.Call("pic_Bar_MouseDown", back, new MouseEventArgs(MouseButtons.Left, 1, back.Width / 2 + 1, 5, 0));
                 v.Ui.Call("pic_Bar_MouseMove", back, new MouseEventArgs(MouseButtons.Left, 0, back.Width / 2 + 1, 5, 0));
                 Assert.Equal(2, v.Page);

@@ -34,12 +34,12 @@ namespace PeldaVia.Tests
         }
 
         /// <summary>
-        /// Runs Probe.Main with the given argument and a settings folder of its own, and returns
-        /// the key=value lines it prints.
+        /// Runs Probe.Main with the given argument, if any, and a settings folder of its own, and
+        /// returns the key=value lines it prints.
         /// </summary>
-        public static Dictionary<string, string> Start(string argument)
+        public static Dictionary<string, string> Start(string argument = null)
         {
-            var info = new ProcessStartInfo("mono", $"\"{typeof(Probe).Assembly.Location}\" \"{argument}\"")
+            var info = new ProcessStartInfo("mono", $"\"{typeof(Probe).Assembly.Location}\"" + (argument == null ? "" : $" \"{argument}\""))
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,

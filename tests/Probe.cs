@@ -26,6 +26,7 @@ namespace PeldaVia.Tests
             Console.WriteLine("title=" + form.Text);
             Console.WriteLine("page=" + form.ImageNumNow);
             Console.WriteLine("path=" + form.CurrentPath);
+            Console.WriteLine("image=" + (ui.Pic("pic_Main").Image != null));
             Console.WriteLine("picWidth=" + ui.Pic("pic_Main").Width);
             Console.WriteLine("panelWidth=" + ui.Get<Panel>("panel_Image").ClientSize.Width);
             form.Close();

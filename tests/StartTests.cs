@@ -18,5 +18,14 @@ namespace PeldaVia.Tests
             Assert.Equal("1", state["page"]);
             Assert.Equal(state["panelWidth"], state["picWidth"]);
         }
+
+        [Fact]
+        public void StartWithoutAnArgumentOpensAnEmptyWindow()
+        {
+            var state = Pages.Start();
+
+            Assert.Equal("PeldaVia", state["title"]);
+            Assert.Equal("False", state["image"]);
+        }
     }
 }
