@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -19,7 +20,8 @@ namespace PeldaVia.Tests
         {
             v.Ui.Click("showFileListToolStripMenuItem");
             var browser = Application.OpenForms.OfType<Browser>().Last();
-            v.Pump(300);
+            // Until the background thumbnail loading has ended.
+            v.PumpUntil(() => new Ui(browser).Get<BackgroundWorker>("_workerLoadImage")?.IsBusy != true);
             return browser;
         }
 

@@ -157,12 +157,13 @@ namespace PeldaVia.Tests
             using (var v = new Viewer(Comic()))
             {
                 v.Ui.Click("btn_FullScreen");
-                v.Pump();
+                // Until the window manager has maximized the window.
+                v.PumpUntil(() => v.Form.WindowState == FormWindowState.Maximized);
                 Assert.Equal(FormBorderStyle.None, v.Form.FormBorderStyle);
                 Assert.Equal(FormWindowState.Maximized, v.Form.WindowState);
                 Assert.False(v.Ui.Get<ToolStrip>("toolStrip1").Visible);
                 v.Ui.Click("fullScreenWindowModeToolStripMenuItem");
-                v.Pump();
+                v.PumpUntil(() => v.Form.WindowState == FormWindowState.Normal);
                 Assert.Equal(FormWindowState.Normal, v.Form.WindowState);
                 Assert.True(v.Ui.Get<ToolStrip>("toolStrip1").Visible);
             }
@@ -262,15 +263,18 @@ namespace PeldaVia.Tests
             using (var v = new Viewer(dir))
             {
                 var cache = v.Ui.Get<Dictionary<int, Image>>("_imageCache");
+                void Keeps(params int[] pages)
+                {
+                    v.PumpUntil(() => cache.Keys.OrderBy(k => k).SequenceEqual(pages));
+                    Assert.Equal(pages, cache.Keys.OrderBy(k => k));
+                }
                 v.Ui.Call("LoadImage", v.Form.ImageNumNow = 5);
                 v.Ui.Click("setAnywhereDoorToolStripMenuItem");
                 v.Ui.Call("LoadImage", v.Form.ImageNumNow = 8);
-                v.Pump(400);
-                Assert.Equal(new[] { 0, 4, 5, 6, 7, 8, 9, 11 }, cache.Keys.OrderBy(k => k));
+                Keeps(0, 4, 5, 6, 7, 8, 9, 11);
                 v.Ui.Click("jumpToAnywhereDoorToolStripMenuItem");
                 v.Key(Keys.Home);
-                v.Pump(400);
-                Assert.Equal(new[] { 0, 1, 7, 8, 9, 11 }, cache.Keys.OrderBy(k => k));
+                Keeps(0, 1, 7, 8, 9, 11);
             }
         }
 

@@ -1,4 +1,4 @@
-using System.Diagnostics;
+using System.ComponentModel;
 using System.Windows.Forms;
 using Xunit;
 
@@ -13,12 +13,7 @@ namespace PeldaVia.Tests
             return v;
         }
 
-        static void PlayUntilPaused(Viewer v)
-        {
-            var watch = Stopwatch.StartNew();
-            while (v.Form.PlayerStatus != Form1.PlayMode.Pause && watch.ElapsedMilliseconds < 5000)
-                v.Pump(10);
-        }
+        static void PlayUntilPaused(Viewer v) => v.PumpUntil(() => v.Form.PlayerStatus == Form1.PlayMode.Pause);
 
         string Status(Viewer v) => v.Ui.Get<Label>("lbl_Status").Text;
 
@@ -77,7 +72,8 @@ namespace PeldaVia.Tests
                 v.Key(Keys.Space);
                 Assert.Equal(Form1.PlayMode.Pause, v.Form.PlayerStatus);
                 int page = v.Page;
-                v.Pump(1200);
+                // Until the reverse timer's worker has ended: no tick can come after that.
+                v.PumpUntil(() => !new Ui(v.Ui.Get<object>("_timerReverse")).Get<BackgroundWorker>("_workerTimer").IsBusy);
                 Assert.Equal(page, v.Page);
                 v.Key(Keys.Space);
                 Assert.Equal(Form1.PlayMode.Reverse, v.Form.PlayerStatus);

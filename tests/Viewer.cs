@@ -43,6 +43,17 @@ namespace PeldaVia.Tests
             } while (watch.ElapsedMilliseconds < milliseconds);
         }
 
+        /// <summary>
+        /// Pumps until the work in the background or on a timer has given what the test checks,
+        /// with a generous limit for busy machines; the test's own assertion then tells.
+        /// </summary>
+        public void PumpUntil(Func<bool> done, int limit = 30000)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < limit)
+                Pump(10);
+        }
+
         public void Dispose()
         {
             if (!Form.IsDisposed) Form.Close();
