@@ -951,7 +951,12 @@ namespace PeldaVia {
         private void btn_OK_Click(object sender, EventArgs e) {
             uiSetting.Enabled = false;
             uiSetting.Visible = false;
-            // The keys go to Form1_KeyDown again, not to the hidden panel's last focused control.
+            // The keys go to Form1_KeyDown again, not to the hidden panel's last focused control:
+            // taken out and put back over the page, the panel is no longer the form's active
+            // control, which Mono would focus again whenever the form is activated.
+            panel_Image.Controls.Remove(uiSetting);
+            panel_Image.Controls.Add(uiSetting);
+            panel_Image.Controls.SetChildIndex(uiSetting, 0);
             this.Focus();
         }
 

@@ -45,6 +45,26 @@ namespace PeldaVia.Tests
         }
 
         [Fact]
+        public void AfterOkTheKeysReachTheMainWindowOnceAnotherWindowCloses()
+        {
+            using (var v = new Viewer(Comic()))
+            {
+                v.Ui.Click("btn_Property");
+                v.Setting.Get<NumericUpDown>("num_FPS").Focus();
+                v.Setting.Get<Button>("btn_OK").PerformClick();
+                v.Ui.Click("btn_Info");
+                var info = Application.OpenForms.Cast<Form>().Last();
+                v.PumpUntil(() => Form.ActiveForm == info);
+                info.Close();
+                v.PumpUntil(() => Form.ActiveForm == v.Form && v.Form.ContainsFocus);
+                // A real key, sent to the active window and routed by Windows Forms from there.
+                SendKeys.SendWait("{END}");
+                v.PumpUntil(() => v.Page == 2);
+                Assert.Equal(2, v.Page);
+            }
+        }
+
+        [Fact]
         public void ChangedSettingsAreSavedOnCloseAndRestoredAtTheNextStart()
         {
             using (var v = new Viewer(Comic()))
