@@ -52,11 +52,13 @@ namespace PeldaVia.Tests
                 v.Ui.Click("btn_Property");
                 v.Setting.Get<NumericUpDown>("num_FPS").Focus();
                 v.Setting.Get<Button>("btn_OK").PerformClick();
+                bool active = true;
+                v.Form.Activated += (s, e) => active = true;
+                v.Form.Deactivate += (s, e) => active = false;
                 v.Ui.Click("btn_Info");
-                var info = Application.OpenForms.Cast<Form>().Last();
-                v.PumpUntil(() => Form.ActiveForm == info);
-                info.Close();
-                v.PumpUntil(() => Form.ActiveForm == v.Form && v.Form.ContainsFocus);
+                v.PumpUntil(() => !active);
+                Application.OpenForms.Cast<Form>().Last().Close();
+                v.PumpUntil(() => active && Form.ActiveForm == v.Form);
                 // A real key, sent to the active window and routed by Windows Forms from there.
                 SendKeys.SendWait("{END}");
                 v.PumpUntil(() => v.Page == 2);
