@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Collections.Specialized;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 
 namespace PeldaVia
 {
@@ -47,7 +48,7 @@ namespace PeldaVia
 
         private void _workerLoadImage_DoWork(object sender, DoWorkEventArgs e)
         {
-            foreach (Control item in panel_Browser.Controls)
+            foreach (Control item in (Control[])e.Argument)
             {
                 // Cancellation is checked before each item, so a stop request takes effect between
                 // thumbnails, not during one.
@@ -79,7 +80,9 @@ namespace PeldaVia
                     tmp.RunJob(null);//執行開啟檔案
                     break;
                 case Keys.Delete:
-                    DeleteFile(tmp);//刪除檔案
+                    // The ".." tile stands for the parent folder, which is not deleted from here.
+                    if (tmp.Text != "..")
+                        DeleteFile(tmp);//刪除檔案
                     break;
                 case Keys.F2:
                     tmp.ChangeText();//更名
@@ -123,10 +126,20 @@ namespace PeldaVia
             // list instead of a folder.
             DirectoryInfo parent = Directory.GetParent(path);
 
-            this.Text = path;
             // Directories and files are sorted by the main form's rule and listed folders first.
-            _dirs = _mainForm.SortFileName(Directory.GetDirectories(path));
-            _files = _mainForm.SortFileName(Directory.GetFiles(path));
+            // A folder that cannot be listed (no rights, no disc, removed) shows why, and the
+            // current list stays.
+            try
+            {
+                _dirs = _mainForm.SortFileName(Directory.GetDirectories(path));
+                _files = _mainForm.SortFileName(Directory.GetFiles(path));
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                return;
+            }
+            this.Text = path;
 
             //使用背景工作員執行順序中斷。
             if (_workerLoadImage != null)
@@ -136,7 +149,7 @@ namespace PeldaVia
             ShowPath(new DirectoryInfo(path));
 
             //清除舊的使用者操作介面項目。
-            foreach (Control item in panel_Browser.Controls)
+            foreach (Control item in panel_Browser.Controls.Cast<Control>().ToArray())
                 item.Dispose();
 
             panel_Browser.Controls.Clear();
@@ -185,7 +198,9 @@ namespace PeldaVia
             _workerLoadImage = new BackgroundWorker();
             _workerLoadImage.WorkerSupportsCancellation = true;
             _workerLoadImage.DoWork += new DoWorkEventHandler(_workerLoadImage_DoWork);
-            _workerLoadImage.RunWorkerAsync();
+            // The worker gets its own list of the items, so a later load can clear the panel
+            // while it finishes.
+            _workerLoadImage.RunWorkerAsync(panel_Browser.Controls.Cast<Control>().ToArray());
         }
 
         /// <summary>
@@ -202,7 +217,7 @@ namespace PeldaVia
             ShowPath(null);
 
             //清除舊的使用者操作介面項目。
-            foreach (Control item in panel_Browser.Controls)
+            foreach (Control item in panel_Browser.Controls.Cast<Control>().ToArray())
                 item.Dispose();
 
             panel_Browser.Controls.Clear();

@@ -44,6 +44,9 @@ namespace PeldaVia
         [DllImport("shell32.dll")]
         public static extern IntPtr SHGetFileInfo(string pszPath, uint dwFileAttributes, ref SHFILEINFO psfi, uint cbSizeFileInfo, uint uFlags);
 
+        [DllImport("user32.dll")]
+        public static extern bool DestroyIcon(IntPtr hIcon);
+
         EventHandler<TextChangingEventArgs> _textChanging;
         EventHandler _doJob;
         PictureBox pictureBox;
@@ -346,7 +349,10 @@ namespace PeldaVia
                 hImgSmall = SHGetFileInfo(fileName, 0x80, ref shinfo,
                             (uint)Marshal.SizeOf(shinfo),
                             0x000000100 | 0x000000400);
-                icon = System.Drawing.Icon.FromHandle(shinfo.hIcon);
+                // FromHandle does not own the shell's icon handle, so the icon is copied and the
+                // handle destroyed.
+                icon = (Icon)System.Drawing.Icon.FromHandle(shinfo.hIcon).Clone();
+                DestroyIcon(shinfo.hIcon);
             }
             catch (ArgumentException)
             {
@@ -366,41 +372,53 @@ namespace PeldaVia
             {
                 throw new FileNotFoundException();
             }
-            // A new source is created for each load. It is disposed and set to null both when the
-            // load finishes and when it is cancelled, which is what the Image setter waits for.
+            // A new source is created for each load. It is disposed and set to null when the load
+            // finishes, when it is cancelled and when the file cannot be opened or read, which is
+            // what the Image setter waits for.
             _imageCancellation = new CancellationTokenSource();
 
-            using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read))
+            try
             {
-                Byte[] bs = new Byte[fs.Length];
-
-                int byteReaded = 0;
-                while (byteReaded < bs.Length)
+                using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read))
                 {
-                    // Cancellation is only checked between chunks of up to 102,400,000 bytes.
-                    if (_imageCancellation.Token.IsCancellationRequested) {
-                        bs = null;
-                        _imageCancellation.Dispose();
-                        _imageCancellation = null;
-                        throw new Exception("Operations be cancelled.");
+                    Byte[] bs = new Byte[fs.Length];
+
+                    int byteReaded = 0;
+                    while (byteReaded < bs.Length)
+                    {
+                        // Cancellation is only checked between chunks of up to 102,400,000 bytes.
+                        if (_imageCancellation.Token.IsCancellationRequested) {
+                            bs = null;
+                            _imageCancellation.Dispose();
+                            _imageCancellation = null;
+                            throw new Exception("Operations be cancelled.");
+                        }
+                        int remainingBytes = Math.Min(1024 * 100000, bs.Length - byteReaded);
+                        fs.Read(bs, byteReaded, remainingBytes);
+                        byteReaded += remainingBytes;
                     }
-                    int remainingBytes = Math.Min(1024 * 100000, bs.Length - byteReaded);
-                    fs.Read(bs, byteReaded, remainingBytes);
-                    byteReaded += remainingBytes;
-                }
 
-                // The MemoryStream is not disposed, because Image.FromStream needs its stream to
-                // stay open for the life of the image.
-                MemoryStream ms = new MemoryStream(bs);
-                _imageCancellation.Dispose();
-                _imageCancellation = null;
-                if (ms != null)
-                {                   
-                    return Image.FromStream(ms);
+                    // The MemoryStream is not disposed, because Image.FromStream needs its stream
+                    // to stay open for the life of the image.
+                    MemoryStream ms = new MemoryStream(bs);
+                    _imageCancellation.Dispose();
+                    _imageCancellation = null;
+                    if (ms != null)
+                    {                   
+                        return Image.FromStream(ms);
+                    }
+                    else
+                    {
+                        throw new ArgumentNullException("Got null MemoryStream");
+                    }
                 }
-                else
+            }
+            finally
+            {
+                if (_imageCancellation != null)
                 {
-                    throw new ArgumentNullException("Got null MemoryStream");
+                    _imageCancellation.Dispose();
+                    _imageCancellation = null;
                 }
             }
         }
@@ -421,13 +439,19 @@ namespace PeldaVia
         {
             try
             {
-                Image = Bitmap.FromHicon(GetIcon(_item).Handle);
+                using (Icon icon = GetIcon(_item))
+                {
+                    Image = Bitmap.FromHicon(icon.Handle);
+                }
             }
             catch
             {
                 // If the lookup fails, the Common Program Files folder's icon is used as the
                 // generic folder icon.
-                Image = Bitmap.FromHicon(GetIcon(Environment.GetFolderPath(Environment.SpecialFolder.CommonProgramFiles)).Handle);
+                using (Icon icon = GetIcon(Environment.GetFolderPath(Environment.SpecialFolder.CommonProgramFiles)))
+                {
+                    Image = Bitmap.FromHicon(icon.Handle);
+                }
             }
         }
 
@@ -437,7 +461,10 @@ namespace PeldaVia
             {
                 // Files whose associated icon cannot be extracted show the Resources.SydeLix
                 // picture instead.
-                Image = Bitmap.FromHicon(Icon.ExtractAssociatedIcon(_item).Handle);
+                using (Icon icon = Icon.ExtractAssociatedIcon(_item))
+                {
+                    Image = Bitmap.FromHicon(icon.Handle);
+                }
             } catch
             {
                 Image = Resources.SydeLix;
@@ -454,7 +481,10 @@ namespace PeldaVia
                 {
                     // Any failure to read, decode or scale the file falls back to the default
                     // picture.
-                    Image = ResizeImage(ImageFromFile(_item));
+                    using (Image image = ImageFromFile(_item))
+                    {
+                        Image = ResizeImage(image);
+                    }
                 }
                 catch
                 {

@@ -160,10 +160,17 @@ namespace PeldaVia {
             if (args.Length > 1) {
                 int find = 0;
                 string arg1 = args[1];
-                _currentPath = Path.GetDirectoryName(args[1]);
-                _files = SortFileName(GetFiles(_currentPath));
-                // 如果傳入引數不是路徑名稱
-                ImageNumNow = (find = Array.FindIndex(_files, file => file == Path.GetFullPath(args[1]))) >= 0 ? find : 0; // 限制接下來會傳入的數值範圍。
+                try {
+                    // A bare file name has no folder part of its own, so its full path gives the
+                    // folder.
+                    _currentPath = Path.GetDirectoryName(Path.GetFullPath(args[1]));
+                    _files = SortFileName(GetFiles(_currentPath));
+                    // 如果傳入引數不是路徑名稱
+                    ImageNumNow = (find = Array.FindIndex(_files, file => file == Path.GetFullPath(args[1]))) >= 0 ? find : 0; // 限制接下來會傳入的數值範圍。
+                } catch (Exception) {
+                    // A folder that cannot be listed leaves _files empty, so the fallback below
+                    // tries the whole command line and shows the error if that fails too.
+                }
                 // 若檔案路徑中沒有含空白則不會有共用 %1 問題，因此，並不需要作下列處理。
                 if (_files.Length == 0) {
                     try {
@@ -172,7 +179,7 @@ namespace PeldaVia {
                         // executable path plus one separator is cut off. For example, C:\app.exe
                         // C:\My Comics\01.jpg gives C:\My Comics\01.jpg.
                         string newPath = Environment.CommandLine.Replace("\"", "").Substring(Environment.GetCommandLineArgs()[0].Length + 1);
-                        _currentPath = Path.GetDirectoryName(newPath); // 如果目前該檔案所在目錄沒有圖片，則更新成目前所在目錄路徑。
+                        _currentPath = Path.GetDirectoryName(Path.GetFullPath(newPath)); // 如果目前該檔案所在目錄沒有圖片，則更新成目前所在目錄路徑。
                         _files = SortFileName(GetFiles(_currentPath));
                         ImageNumNow = (find = Array.FindIndex(_files, file => file == Path.GetFullPath(newPath))) >= 0 ? find : 0;
                     } catch (Exception e) {
@@ -438,11 +445,16 @@ namespace PeldaVia {
                         // keeps the key absent.
                         _imageCache.Remove(nums[i]);
                         this.timer_Cache.Interval += 100;
+                    } catch (Exception) {
+                        // A page that is gone or cannot be decoded stays out of the cache, where
+                        // LoadImage shows the error image for it, and the next missing page is
+                        // tried.
+                        continue;
                     }
+                    // At most one file is read per tick, so the UI thread blocks for one decode at
+                    // a time. The timer keeps filling the pool tick by tick.
+                    break;
                 }
-                // At most one file is read per tick, so the UI thread blocks for one decode at a
-                // time. The timer keeps filling the pool tick by tick.
-                break;
             }
         }
         private void _timerReverse_Tick(object sender,EventArgs e) {
@@ -735,7 +747,9 @@ namespace PeldaVia {
             this.Deactivate -= new EventHandler(Form1_Deactivate);
             if (_dialog.ShowDialog() == DialogResult.OK) {
                 string[] files = this.SortFileName(this.GetFiles(_dialog.SelectedPath));
-                String SettingPath = Path.GetDirectoryName(files[0]) + @"\Setting.ini";
+                // A folder without images has no first file to take the folder from, so no
+                // settings file is looked for.
+                String SettingPath = files.Length > 0 ? Path.GetDirectoryName(files[0]) + @"\Setting.ini" : null;
                 if (System.IO.File.Exists(SettingPath)) {
                     IEnumerable<string> ieReadLine = System.IO.File.ReadLines(SettingPath);
                     DataTable dataSetting = new DataTable();
@@ -881,6 +895,7 @@ namespace PeldaVia {
                 // appears or disappears.
                 _imageTop = this.panel_Image.ClientSize.Height - this.pic_Main.Height;
                 _imageLeft = this.panel_Image.ClientSize.Width - this.pic_Main.Width;
+                if (pic_Sub.Visible) _imageLeft -= pic_Sub.Width;
                 if (this.toolStrip_PlayCtrlBar.Visible) {
                     ImageDown(this.toolStrip_PlayCtrlBar.Height);
                 } else {
@@ -1135,9 +1150,9 @@ namespace PeldaVia {
         /// <param name="filePath">影像路徑</param>
         /// <returns>影像</returns>
         private Image ImageFromFile(string filePath) {
-            // A missing file gives null, not an exception. Using that null image then fails in
-            // LoadImage and falls into its error branch.
-            if (!File.Exists(filePath)) { return null; }
+            // A missing file throws, so nothing is cached for it. LoadImage then falls into its
+            // error branch.
+            if (!File.Exists(filePath)) { throw new FileNotFoundException(); }
             using (FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read)) {
                 // The whole file is copied into memory and the file stream is closed right away,
                 // so the file is not kept locked while the image lives in the cache. The
@@ -1415,10 +1430,10 @@ namespace PeldaVia {
         /// </summary>
         /// <param name="distance">移動距離</param>
         private void ImageUp(int distance) {
-            // Vertical moves apply only when the picture is taller than the window. The Y position
+            // Vertical moves apply only when the picture is taller than the panel. The Y position
             // stays between _imageTop (bottom edge aligned) and 0 (top edge aligned). A step that
             // would overshoot snaps to the limit.
-            if (this.pic_Main.Height > this.ClientSize.Height) {
+            if (this.pic_Main.Height > this.panel_Image.ClientSize.Height) {
                 if (pic_Main.Location.Y < -distance) {
                     pic_Main.Location = new Point(pic_Main.Location.X, pic_Main.Location.Y + distance);
                 } else if (pic_Main.Location.Y < 0) {
@@ -1433,7 +1448,7 @@ namespace PeldaVia {
         /// </summary>
         /// <param name="distance">移動距離</param>
         private void ImageDown(int distance) {
-            if (this.pic_Main.Height > this.ClientSize.Height) {
+            if (this.pic_Main.Height > this.panel_Image.ClientSize.Height) {
                 if (pic_Main.Location.Y > _imageTop + distance) {
                     pic_Main.Location = new Point(pic_Main.Location.X, pic_Main.Location.Y - distance);
                 } else if (pic_Main.Location.Y > _imageTop) {

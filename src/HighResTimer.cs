@@ -86,7 +86,7 @@ namespace PeldaVia
             // raised.
             if (this._tickCount > 0)
             {
-                --this._tickCount;
+                Interlocked.Decrement(ref this._tickCount);
                 if (eventHandler == null)
                     return;
                 eventHandler(sender, (EventArgs)e);
@@ -106,9 +106,8 @@ namespace PeldaVia
                 {
                     // TickCount counts ticks reported but not yet handled. ProgressChanged
                     // decrements it on the UI thread, so it stays near zero unless the handlers
-                    // fall behind.
-                    ++this._tickCount;
-                    this._workerTimer.ReportProgress(this._tickCount);
+                    // fall behind; both sides change it atomically.
+                    this._workerTimer.ReportProgress(Interlocked.Increment(ref this._tickCount));
                     // timeBeginPeriod and timeEndPeriod must stay paired around the sleep so the
                     // raised resolution is released on every pass.
                     SafeNativeMethods.timeBeginPeriod(1);

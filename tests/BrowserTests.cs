@@ -8,9 +8,10 @@ namespace PeldaVia.Tests
 {
     public class BrowserTests
     {
+        // In a folder of its own, which is what the ".." tile stands for.
         static string Shelf()
         {
-            string dir = Pages.Folder("p1.png");
+            string dir = Pages.FolderAt(Path.Combine(Pages.Folder(), "shelf"), "p1.png");
             Pages.FolderAt(Path.Combine(dir, "ch1"), "c1.png");
             File.WriteAllText(Path.Combine(dir, "notes.txt"), "notes");
             return dir;
@@ -61,10 +62,22 @@ namespace PeldaVia.Tests
             using (var v = new Viewer(dir))
             {
                 var browser = Open(v);
+                var shelf = Tiles(browser);
                 Key(browser, "ch1", Keys.Return);
                 Assert.Equal(Path.Combine(dir, "ch1"), browser.Text);
+                Assert.All(shelf, t => Assert.True(t.IsDisposed));
                 Tile(browser, "..").RunJob(null);
                 Assert.Equal(dir, browser.Text);
+
+                // A folder removed since it was listed: its error is shown and the list stays.
+                Directory.CreateDirectory(Path.Combine(dir, "ch2"));
+                Tile(browser, "..").RunJob(null);
+                Tile(browser, "shelf").RunJob(null);
+                Directory.Delete(Path.Combine(dir, "ch2"));
+                Assert.Contains("ch2", Dialogs.Opened(() => Key(browser, "ch2", Keys.Return)).Single());
+                Assert.Equal(dir, browser.Text);
+                Assert.Equal(new[] { "..", "ch1", "ch2", "notes.txt", "p1.png" }, Tiles(browser).Select(t => t.Text));
+
                 Key(browser, "p1.png", Keys.Return);
                 v.Pump();
                 Assert.True(browser.IsDisposed);
@@ -99,12 +112,33 @@ namespace PeldaVia.Tests
         }
 
         [Fact]
+        public void ATileWhoseImageCouldNotBeReadTakesARenameLater()
+        {
+            string dir = Shelf();
+            using (var v = new Viewer(dir))
+            {
+                Browser browser;
+                using (new FileStream(Path.Combine(dir, "p1.png"), FileMode.Open, FileAccess.Read, FileShare.None))
+                    browser = Open(v);
+                var tile = new Ui(Tile(browser, "p1.png"));
+                Key(browser, "p1.png", Keys.F2);
+                tile.Get<TextBox>("textBox").Text = "q1.png";
+                Assert.Empty(Dialogs.Opened(() => tile.Call("textBox_LostFocus", null, null)));
+                Assert.Equal("q1.png", Tiles(browser).Last().Text);
+                Assert.Equal(tile.Pic("pictureBox").Height, tile.Pic("pictureBox").Image.Height);
+                browser.Close();
+            }
+        }
+
+        [Fact]
         public void DeleteRemovesTheFileOrFolderAndItsTile()
         {
             string dir = Shelf();
             using (var v = new Viewer(dir))
             {
                 var browser = Open(v);
+                Key(browser, "..", Keys.Delete);
+                Assert.True(Directory.Exists(dir));
                 Key(browser, "notes.txt", Keys.Delete);
                 Key(browser, "ch1", Keys.Delete);
                 Assert.False(File.Exists(Path.Combine(dir, "notes.txt")));

@@ -279,6 +279,28 @@ namespace PeldaVia.Tests
         }
 
         [Fact]
+        public void APageThatIsCorruptOrGoneShowsTheErrorImageAndTheCacheGoesOn()
+        {
+            string dir = Comic();
+            File.WriteAllText(Path.Combine(dir, "p2.png"), "not an image");
+            using (var v = new Viewer(dir))
+            {
+                File.Delete(Path.Combine(dir, "p3.png"));
+                var cache = v.Ui.Get<Dictionary<int, Image>>("_imageCache");
+                // The corrupt next page is passed over, and the last page is prefetched.
+                v.PumpUntil(() => cache.ContainsKey(3));
+                Assert.Equal(new[] { 0, 3 }, cache.Keys.OrderBy(k => k));
+                v.Key(Keys.Next);
+                Assert.Same(v.Main.ErrorImage, v.Main.Image);
+                v.Key(Keys.Next);
+                Assert.Same(v.Main.ErrorImage, v.Main.Image);
+                Assert.False(cache.ContainsKey(2));
+                v.Form.LoadFolder(dir);
+                Assert.Equal(Path.Combine(dir, "p1.png"), v.Form.Text);
+            }
+        }
+
+        [Fact]
         public void EscClosesTheWindowAndSavesTheSettings()
         {
             var v = new Viewer(Comic());
@@ -313,6 +335,10 @@ namespace PeldaVia.Tests
                 v.Form.LoadFolder(first);
                 v.Ui.Click("previousFolderToolStripMenuItem");
                 Assert.Equal(first, v.Form.CurrentPath);
+
+                // A panorama folder without images: nothing is imported.
+                Dialogs.Opened(() => v.Ui.Call("importPanoramaToolStripMenuItem_Click", null, null));
+                Assert.Null(v.Ui.Get<Dictionary<Point, int>[]>("_pointVSTime"));
             }
         }
     }

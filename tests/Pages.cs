@@ -34,15 +34,16 @@ namespace PeldaVia.Tests
         }
 
         /// <summary>
-        /// Runs Probe.Main with the given argument, if any, and a settings folder of its own, and
-        /// returns the key=value lines it prints.
+        /// Runs Probe.Main with the given argument, if any, in the given working folder, if any,
+        /// and a settings folder of its own, and returns the key=value lines it prints.
         /// </summary>
-        public static Dictionary<string, string> Start(string argument = null)
+        public static Dictionary<string, string> Start(string argument = null, string workingFolder = null)
         {
             var info = new ProcessStartInfo("mono", $"\"{typeof(Probe).Assembly.Location}\"" + (argument == null ? "" : $" \"{argument}\""))
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
+                WorkingDirectory = workingFolder ?? "",
             };
             info.EnvironmentVariables["XDG_DATA_HOME"] = Folder();
             var result = new Dictionary<string, string>();

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -20,8 +21,17 @@ namespace PeldaVia.Tests
 
         static void Report(object sender, EventArgs e)
         {
+            if (!(Application.OpenForms.Cast<Form>().LastOrDefault() is Form1 form))
+            {
+                // A message box of the start, shown before the main window: its text, then OK.
+                foreach (Form box in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    Console.WriteLine("message=" + Dialogs.Texts(box).Replace("\n", " "));
+                    box.DialogResult = DialogResult.OK;
+                }
+                return;
+            }
             Application.Idle -= Report;
-            var form = (Form1)Application.OpenForms[0];
             var ui = new Ui(form);
             Console.WriteLine("title=" + form.Text);
             Console.WriteLine("page=" + form.ImageNumNow);

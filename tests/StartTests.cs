@@ -20,6 +20,21 @@ namespace PeldaVia.Tests
         }
 
         [Fact]
+        public void StartOnABareFileNameOrAMissingPath()
+        {
+            string dir = Pages.Folder("p1.png", "p2.png");
+
+            var state = Pages.Start("p2.png", dir);
+            Assert.Equal(Path.Combine(dir, "p2.png"), state["title"]);
+            Assert.Equal("1", state["page"]);
+
+            // The error is shown, and the window opens empty.
+            state = Pages.Start(Path.Combine(dir, "gone", "p1.png"));
+            Assert.Contains("gone", state["message"]);
+            Assert.Equal("False", state["image"]);
+        }
+
+        [Fact]
         public void StartWithoutAnArgumentOpensAnEmptyWindow()
         {
             var state = Pages.Start();
