@@ -560,18 +560,4 @@ namespace PeldaVia
             PerformLayout();
         }
     }
-
-    static class Program
-    {
-        /// <summary>
-        /// Windows Forms requires the UI thread to be single-threaded apartment.
-        /// </summary>
-        [STAThread]
-        static void Main()
-        {
-            Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new Form1());
-        }
-    }
 }
