@@ -28,7 +28,7 @@ namespace PeldaVia
             // The browser opens at the folder the main form is currently on, or at the drive list
             // while that is still the empty My Computer path.
             if (_mainForm.CurrentPath == Environment.GetFolderPath(Environment.SpecialFolder.MyComputer))
-                LoadMyConputer();
+                LoadMyComputer();
             else
                 LoadFolder(_mainForm.CurrentPath);
         }
@@ -206,7 +206,7 @@ namespace PeldaVia
         /// <summary>
         /// 將本地端系統磁碟內容轉換為可視化使用者操作介面。
         /// </summary>
-        private void LoadMyConputer()
+        private void LoadMyComputer()
         {
             //使用背景工作員執行順序中斷。
             if (_workerLoadImage != null)
@@ -259,7 +259,7 @@ namespace PeldaVia
             if (parent != null)
                 item.DoJob += new EventHandler((eventSender, eventArgs) => { LoadFolder(parent.FullName); });
             else
-                item.DoJob += new EventHandler((eventSender, eventArgs) => { LoadMyConputer(); });
+                item.DoJob += new EventHandler((eventSender, eventArgs) => { LoadMyComputer(); });
 
             return item;
         }
@@ -372,7 +372,7 @@ namespace PeldaVia
 
             tsb = new ToolStripButton();
             tsb.Text = _mainForm.Txt("MyComputer", "My Computer") + " >";
-            tsb.Click += new EventHandler((eventSender, eventArgs) => { LoadMyConputer(); });
+            tsb.Click += new EventHandler((eventSender, eventArgs) => { LoadMyComputer(); });
             strip_Path.Items.Add(tsb);
 
 

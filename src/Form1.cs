@@ -19,7 +19,7 @@ namespace PeldaVia {
         /// 長寬縮放模式
         /// </summary>
         private enum SizeMode {
-            Original = 0, FitWidth = 1, FitHeigth = 2
+            Original = 0, FitWidth = 1, FitHeight = 2
         };
         /// <summary>
         /// 播放狀態
@@ -504,8 +504,8 @@ namespace PeldaVia {
         /// <param name="e"></param>
         private void FitHeight_Click(object sender, EventArgs e) {
             _ratioZoom = 1;
-            if (_sizeMode != SizeMode.FitHeigth) {
-                _sizeMode = SizeMode.FitHeigth;
+            if (_sizeMode != SizeMode.FitHeight) {
+                _sizeMode = SizeMode.FitHeight;
             }
             LoadImage(ImageNumNow);
         }
@@ -887,7 +887,7 @@ namespace PeldaVia {
             SetDistance();
             // In fit-height mode the picture size depends on the panel height, so the page is
             // reloaded instead of shifted.
-            if (_sizeMode == SizeMode.FitHeigth) {
+            if (_sizeMode == SizeMode.FitHeight) {
                 this.LoadImage(ImageNumNow);
             } else {
                 // Bounds are recomputed after the panel height changes. Then the picture is
@@ -1027,7 +1027,7 @@ namespace PeldaVia {
                 // Each saved size mode is applied through its button handler. That resets the zoom
                 // to 1, and the saved zoom is restored after the switch.
                 switch ((SizeMode)setting.Mode) {
-                    case SizeMode.FitHeigth: this.FitHeight_Click(null, null); break;
+                    case SizeMode.FitHeight: this.FitHeight_Click(null, null); break;
                     case SizeMode.FitWidth: this.FitWidth_Click(null, null); break;
                     case SizeMode.Original: this.Original_Click(null, null); break;
                 }
@@ -1199,7 +1199,7 @@ namespace PeldaVia {
                     imageHeight = pic_Main.Image.Height;
                     imageWidth = pic_Main.Image.Width;
                     switch (_sizeMode) {
-                        case SizeMode.FitHeigth:
+                        case SizeMode.FitHeight:
                             // Fit height scales width by the same factor as height. For a
                             // 1000x1500 image in a 600 px high panel at zoom 1, the size becomes
                             // 400x600.
