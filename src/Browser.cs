@@ -72,31 +72,31 @@ namespace PeldaVia
 
         private void newItem_KeyDown(object sender, KeyEventArgs e)
         {
-            var tmp = sender as ListItem;
+            var listItem = sender as ListItem;
             var files = new StringCollection();
             switch (e.KeyData)
             {
                 case Keys.Return:
-                    tmp.RunJob(null);//執行開啟檔案
+                    listItem.RunJob(null);//執行開啟檔案
                     break;
                 case Keys.Delete:
                     // The ".." tile stands for the parent folder, which is not deleted from here.
-                    if (tmp.Text != "..")
-                        DeleteFile(tmp);//刪除檔案
+                    if (listItem.Text != "..")
+                        DeleteFile(listItem);//刪除檔案
                     break;
                 case Keys.F2:
-                    tmp.ChangeText();//更名
+                    listItem.ChangeText();//更名
                     break;
                 // Ctrl+X and Ctrl+C both only put the path on the clipboard. Nothing is moved
                 // here.
                 case Keys.Control | Keys.X:
                     files.Clear();
-                    files.Add(tmp.Item);
+                    files.Add(listItem.Item);
                     Clipboard.SetFileDropList(files);
                     break;
                 case Keys.Control | Keys.C:
                     files.Clear();
-                    files.Add(tmp.Item);
+                    files.Add(listItem.Item);
                     Clipboard.SetFileDropList(files);
                     break;
                 case Keys.Control | Keys.V:
@@ -171,13 +171,13 @@ namespace PeldaVia
                 // TextChanging. In that case Item keeps the old path.
                 item.TextChanging += new EventHandler<ListItem.TextChangingEventArgs>((eventSender, eventArgs) =>
                 {
-                    var isender = (eventSender as ListItem);
-                    String newName = Directory.GetParent(isender.Item) + @"\" + eventArgs.NewText;
+                    var listItem = eventSender as ListItem;
+                    String newName = Directory.GetParent(listItem.Item) + @"\" + eventArgs.NewText;
                     try
                     {
-                        File.Move(isender.Item, newName);
-                        isender.Item = newName;
-                        isender.SetImage();
+                        File.Move(listItem.Item, newName);
+                        listItem.Item = newName;
+                        listItem.SetImage();
                     }
                     catch
                     {
@@ -312,17 +312,17 @@ namespace PeldaVia
         /// <summary>
         /// 將磁碟資訊轉換為檔案列表項目。
         /// </summary>
-        /// <param name="driver">磁碟資訊</param>
+        /// <param name="drive">磁碟資訊</param>
         /// <returns>系統磁碟項目</returns>
-        private ListItem NewItem(DriveInfo driver)
+        private ListItem NewItem(DriveInfo drive)
         {
             var item = new ListItem();
             NewItemPublicSetting(item);
 
             item.Type = ListItem.listItemType.Directory;
-            item.Item = driver.Name;
-            item.Text = driver.Name;
-            item.DoJob += new EventHandler((eventSender, eventArgs) => { LoadFolder(driver.RootDirectory.FullName); });
+            item.Item = drive.Name;
+            item.Text = drive.Name;
+            item.DoJob += new EventHandler((eventSender, eventArgs) => { LoadFolder(drive.RootDirectory.FullName); });
 
             return item;
         }
