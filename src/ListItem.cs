@@ -343,10 +343,9 @@ namespace PeldaVia
             Icon icon;
             try
             {
-                IntPtr hImgSmall;
                 SHFILEINFO shinfo = new SHFILEINFO();
 
-                hImgSmall = SHGetFileInfo(fileName, 0x80, ref shinfo,
+                SHGetFileInfo(fileName, 0x80, ref shinfo,
                             (uint)Marshal.SizeOf(shinfo),
                             0x000000100 | 0x000000400);
                 // FromHandle does not own the shell's icon handle, so the icon is copied and the
@@ -383,8 +382,8 @@ namespace PeldaVia
                 {
                     Byte[] bs = new Byte[fs.Length];
 
-                    int byteReaded = 0;
-                    while (byteReaded < bs.Length)
+                    int bytesRead = 0;
+                    while (bytesRead < bs.Length)
                     {
                         // Cancellation is only checked between chunks of up to 102,400,000 bytes.
                         if (_imageCancellation.Token.IsCancellationRequested) {
@@ -393,9 +392,9 @@ namespace PeldaVia
                             _imageCancellation = null;
                             throw new Exception("Operations be cancelled.");
                         }
-                        int remainingBytes = Math.Min(1024 * 100000, bs.Length - byteReaded);
-                        fs.Read(bs, byteReaded, remainingBytes);
-                        byteReaded += remainingBytes;
+                        int bytesToRead = Math.Min(1024 * 100000, bs.Length - bytesRead);
+                        fs.Read(bs, bytesRead, bytesToRead);
+                        bytesRead += bytesToRead;
                     }
 
                     // The MemoryStream is not disposed, because Image.FromStream needs its stream
