@@ -159,7 +159,6 @@ namespace PeldaVia {
             #region 讀取檔案
             if (args.Length > 1) {
                 int find = 0;
-                string arg1 = args[1];
                 try {
                     // A bare file name has no folder part of its own, so its full path gives the
                     // folder.
@@ -369,7 +368,7 @@ namespace PeldaVia {
                         doWorkArgs.Cancel = true;
                     } else (doWorkSender as BackgroundWorker).ReportProgress(100);
                 });
-                statusTimer.ProgressChanged += new ProgressChangedEventHandler((progressSender, progressArgv) => {
+                statusTimer.ProgressChanged += new ProgressChangedEventHandler((progressSender, progressArgs) => {
                     lbl_Status.Visible = false;
                     lbl_Status.Text = "";
                 });
@@ -438,9 +437,9 @@ namespace PeldaVia {
                     try {
                         _imageCache.Add(nums[i], ImageFromFile(_files[nums[i]]));
                     } catch (OutOfMemoryException ome) {
-                        long m1 = Process.GetCurrentProcess().PrivateMemorySize64;
+                        long privateMemory = Process.GetCurrentProcess().PrivateMemorySize64;
                         this.Text += Txt("cacheFull", "(Cache Full)");
-                        File.AppendAllText("error.log", String.Format("-----\n{0}\n{1}\n-----\n", ome.Message, m1));
+                        File.AppendAllText("error.log", String.Format("-----\n{0}\n{1}\n-----\n", ome.Message, privateMemory));
                         // The Add call threw, so nothing was stored. This Remove is a no-op that
                         // keeps the key absent.
                         _imageCache.Remove(nums[i]);
@@ -471,17 +470,17 @@ namespace PeldaVia {
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void selectFile_Click(object sender, EventArgs e) {
-            OpenFileDialog _dialog = new OpenFileDialog();
-            _dialog.Title = this.Txt("dialog_SelectFile", "Select File");
-            _dialog.Multiselect = false;
-            _dialog.InitialDirectory = this._currentPath;
+            OpenFileDialog dialog = new OpenFileDialog();
+            dialog.Title = this.Txt("dialog_SelectFile", "Select File");
+            dialog.Multiselect = false;
+            dialog.InitialDirectory = this._currentPath;
             // The deactivate handler is detached while a dialog is open. Otherwise, in full
             // screen, the focus moving to the dialog would minimize the main window. It is
             // attached again after the dialog closes. The same pairing is used around every dialog
             // and child window below.
             this.Deactivate -= new EventHandler(Form1_Deactivate);
-            if (_dialog.ShowDialog() == DialogResult.OK) {
-                this.LoadFile(_dialog.FileName);
+            if (dialog.ShowDialog() == DialogResult.OK) {
+                this.LoadFile(dialog.FileName);
             }
             this.Deactivate += new EventHandler(Form1_Deactivate);
         }
@@ -614,12 +613,12 @@ namespace PeldaVia {
         }
         #endregion
         private void selectFolderToolStripMenuItem_Click(object sender, EventArgs e) {
-            FolderBrowserDialog _dialog = new FolderBrowserDialog();
-            _dialog.Description = this.Txt("dialog_SelectFolder", "Select folder");
-            _dialog.SelectedPath = this._currentPath;
+            FolderBrowserDialog dialog = new FolderBrowserDialog();
+            dialog.Description = this.Txt("dialog_SelectFolder", "Select folder");
+            dialog.SelectedPath = this._currentPath;
             this.Deactivate -= new EventHandler(Form1_Deactivate);
-            if (_dialog.ShowDialog() == DialogResult.OK) {
-                this.LoadFolder(_dialog.SelectedPath);
+            if (dialog.ShowDialog() == DialogResult.OK) {
+                this.LoadFolder(dialog.SelectedPath);
             }
             this.Deactivate += new EventHandler(Form1_Deactivate);
         }
@@ -741,17 +740,17 @@ namespace PeldaVia {
         }
 
         private void importPanoramaToolStripMenuItem_Click(object sender, EventArgs e) {
-            FolderBrowserDialog _dialog = new FolderBrowserDialog();
-            _dialog.Description = this.Txt("dialog_SelectPanorama", "Select Panorama folder");
-            _dialog.SelectedPath = this._currentPath;
+            FolderBrowserDialog dialog = new FolderBrowserDialog();
+            dialog.Description = this.Txt("dialog_SelectPanorama", "Select Panorama folder");
+            dialog.SelectedPath = this._currentPath;
             this.Deactivate -= new EventHandler(Form1_Deactivate);
-            if (_dialog.ShowDialog() == DialogResult.OK) {
-                string[] files = this.SortFileName(this.GetFiles(_dialog.SelectedPath));
+            if (dialog.ShowDialog() == DialogResult.OK) {
+                string[] files = this.SortFileName(this.GetFiles(dialog.SelectedPath));
                 // A folder without images has no first file to take the folder from, so no
                 // settings file is looked for.
-                String SettingPath = files.Length > 0 ? Path.GetDirectoryName(files[0]) + @"\Setting.ini" : null;
-                if (System.IO.File.Exists(SettingPath)) {
-                    IEnumerable<string> ieReadLine = System.IO.File.ReadLines(SettingPath);
+                String settingPath = files.Length > 0 ? Path.GetDirectoryName(files[0]) + @"\Setting.ini" : null;
+                if (System.IO.File.Exists(settingPath)) {
+                    IEnumerable<string> lines = System.IO.File.ReadLines(settingPath);
                     DataTable dataSetting = new DataTable();
                     int maxId = 0;
                     dataSetting.Columns.AddRange(new DataColumn[] {
@@ -761,22 +760,22 @@ namespace PeldaVia {
                                     new DataColumn("Time", typeof(Double)),
                                     new DataColumn("Tip", typeof(string))
                     });
-                    foreach (string Text in ieReadLine) {
-                        string[] Config = Text.Split(',');
-                        if (Config.Length >= 5) {
-                            if (Config.Length > 5) {
-                                for (int i = 5; i < Config.Length; i++) {
+                    foreach (string line in lines) {
+                        string[] fields = line.Split(',');
+                        if (fields.Length >= 5) {
+                            if (fields.Length > 5) {
+                                for (int i = 5; i < fields.Length; i++) {
                                     // A tip may contain commas. Fields after the fifth are joined
                                     // back into it.
-                                    Config[4] += "," + Config[i];
+                                    fields[4] += "," + fields[i];
                                 }
                             }
                             dataSetting.Rows.Add(
-                                Convert.ToInt32(Config[0]),
-                                Convert.ToInt32(Config[1]),
-                                Convert.ToInt32(Config[2]),
-                                Convert.ToDouble(Config[3]),
-                                Config[4]
+                                Convert.ToInt32(fields[0]),
+                                Convert.ToInt32(fields[1]),
+                                Convert.ToInt32(fields[2]),
+                                Convert.ToDouble(fields[3]),
+                                fields[4]
                             );
                         }
                     }
@@ -957,9 +956,9 @@ namespace PeldaVia {
         }
 
         private void btn_Font_Click(object sender, EventArgs e) {
-            FontDialog _font = new FontDialog();
-            if (_font.ShowDialog() == DialogResult.OK) {
-                SetFont(_font.Font);
+            FontDialog fontDialog = new FontDialog();
+            if (fontDialog.ShowDialog() == DialogResult.OK) {
+                SetFont(fontDialog.Font);
             }
         }
 
@@ -994,17 +993,16 @@ namespace PeldaVia {
         }
 
         private void pic_Bar_MouseMove(object sender, MouseEventArgs e) {
-            int x = e.X;
             this._mouseP = e.Location;
             if (_scrolling) {
                 // Maps the x position on the bar to a page. With a bar 400 px wide, 50 files and x
                 // = 100, the page is 100*50/400 = 12. The result is then clamped to 0..Length-1,
                 // because dragging past either edge gives out-of-range values.
-                int temp = e.X * _files.Length / this.pic_BarBack.Width;
-                if (temp < 0) { temp = 0; } else if (temp >= _files.Length) { temp = _files.Length - 1; }
+                int page = e.X * _files.Length / this.pic_BarBack.Width;
+                if (page < 0) { page = 0; } else if (page >= _files.Length) { page = _files.Length - 1; }
                 // The page is reloaded only when the index actually changes, so mouse moves within
                 // one page's slice do not reload.
-                if (temp != _imageNumNow) this.LoadImage(_imageNumNow = temp);
+                if (page != _imageNumNow) this.LoadImage(_imageNumNow = page);
             }
         }
 
@@ -1068,8 +1066,8 @@ namespace PeldaVia {
             // 更新設計器內資料
             this.uiSetting.FontInformation = Txt("fontName","Font Name: ") + this.Font.FontFamily.Name + "\n" + Txt("fontSize","Font Size: ") + this.Font.Size.ToString();
             // 更新主畫面的字型
-            foreach (Control _c in this.Controls) {
-                _c.Font = this.Font;
+            foreach (Control control in this.Controls) {
+                control.Font = this.Font;
             }
             // 更新工具類的字型
             this.uiSetting.GlobalFont = this.Font;
@@ -1118,11 +1116,11 @@ namespace PeldaVia {
             // path lets Directory.EnumerateFiles throw instead.
             if (dir != string.Empty) {
                 try {
-                    IEnumerable<string> _dir = from file in Directory.EnumerateFiles(dir)
+                    IEnumerable<string> images = from file in Directory.EnumerateFiles(dir)
                                                where file.ToLower().Contains(".jpg") || file.ToLower().Contains(".gif") || file.ToLower().Contains(".jpeg") || file.ToLower().Contains(".png") || file.ToLower().Contains(".tiff") || file.ToLower().Contains(".bmp")
                                                select file;
 
-                    return _dir.ToArray<string>();
+                    return images.ToArray<string>();
                 }
                 catch {
                     throw;
@@ -1327,20 +1325,20 @@ namespace PeldaVia {
                         // becomes "ch*_p*.jpg". The key is then cut after the first or last '*':
                         // "ch*" in by-first-number mode, "ch*_p*" otherwise. A name without digits
                         // keeps its whole name as the key.
-                        string path = Regex.Replace(Path.GetFileName(s), @"\d+", "*");
-                        int index = uiSetting.radio_ByFirstNum.Checked ? path.IndexOf('*') : path.LastIndexOf('*');
-                        string temp = index >= 0 ? path.Substring(0, index + 1):path;
-                        if (!map.ContainsKey(temp)) {
-                            map.Add(temp, new Queue<string>());
+                        string pattern = Regex.Replace(Path.GetFileName(s), @"\d+", "*");
+                        int index = uiSetting.radio_ByFirstNum.Checked ? pattern.IndexOf('*') : pattern.LastIndexOf('*');
+                        string key = index >= 0 ? pattern.Substring(0, index + 1):pattern;
+                        if (!map.ContainsKey(key)) {
+                            map.Add(key, new Queue<string>());
                         }
-                        map[temp].Enqueue(s);
+                        map[key].Enqueue(s);
                     }
                     // Groups come out in the order in which their keys were first met in the
                     // input. Only the files inside each group are sorted by number.
                     foreach (Queue<string> bucket in map.Values) {
-                        string[] temp = SortByNumber(bucket.ToArray());
-                        temp.CopyTo(data, start);
-                        start += temp.Length;
+                        string[] sorted = SortByNumber(bucket.ToArray());
+                        sorted.CopyTo(data, start);
+                        start += sorted.Length;
                     }
                     return data;
                 }
