@@ -89,7 +89,7 @@ namespace PeldaVia
                 Interlocked.Decrement(ref this._tickCount);
                 if (eventHandler == null)
                     return;
-                eventHandler(sender, (EventArgs)e);
+                eventHandler(sender, e);
             }
         }
 

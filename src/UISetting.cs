@@ -237,26 +237,26 @@ namespace PeldaVia
         /// </summary>
         public void LoadProperties()
         {
-            Properties.Settings m_settings = Properties.Settings.Default;
+            Properties.Settings settings = Properties.Settings.Default;
 
             // Caching must be set before First and Last. Its CheckedChanged handler forces both
             // boxes on or off, so setting it later would overwrite the stored values.
-            this.check_Caching.Checked = m_settings.EnableCaching;
-            this.check_First.Checked = m_settings.CachingFirst;
-            this.check_Last.Checked = m_settings.CachingLast;
+            this.check_Caching.Checked = settings.EnableCaching;
+            this.check_First.Checked = settings.CachingFirst;
+            this.check_Last.Checked = settings.CachingLast;
             // Each Value must lie within the control's Minimum and Maximum, or NumericUpDown
             // throws. A stored value outside the designer range, or below CacheMinimum, stops the
             // load partway through.
-            this.num_CacheBackward.Value = m_settings.CachingBackword;
-            this.num_CacheForward.Value = m_settings.CachingForword;
-            this.num_RatioX.Value = (decimal)(m_settings.MoveRatioX);
-            this.num_RatioY.Value = (decimal)(m_settings.MoveRatioY);
-            this.num_RatioZoom.Value = (decimal)(m_settings.PerZoom);
-            this.num_FPS.Value = (decimal)(m_settings.FPS);
-            this.num_RewindRatio.Value = (decimal)(m_settings.Rewind);
-            this.check_Bar.Checked = m_settings.ShowTimeLine;
-            this.num_BarHeight.Value = (decimal)(m_settings.BarHeight);
-            this.check_Homing.Checked = m_settings.Homing;
+            this.num_CacheBackward.Value = settings.CachingBackword;
+            this.num_CacheForward.Value = settings.CachingForword;
+            this.num_RatioX.Value = settings.MoveRatioX;
+            this.num_RatioY.Value = settings.MoveRatioY;
+            this.num_RatioZoom.Value = settings.PerZoom;
+            this.num_FPS.Value = settings.FPS;
+            this.num_RewindRatio.Value = settings.Rewind;
+            this.check_Bar.Checked = settings.ShowTimeLine;
+            this.num_BarHeight.Value = settings.BarHeight;
+            this.check_Homing.Checked = settings.Homing;
         }
 
         /// <summary>
@@ -264,25 +264,25 @@ namespace PeldaVia
         /// </summary>
         public void SaveProperties()
         {
-            Properties.Settings m_settings = Properties.Settings.Default;
+            Properties.Settings settings = Properties.Settings.Default;
 
-            m_settings.EnableCaching = this.check_Caching.Checked;
-            m_settings.CachingFirst = this.check_First.Checked;
-            m_settings.CachingLast = this.check_Last.Checked;
-            m_settings.CachingBackword = this.num_CacheBackward.Value;
-            m_settings.CachingForword = this.num_CacheForward.Value;
-            m_settings.MoveRatioX = this.num_RatioX.Value;
-            m_settings.MoveRatioY = this.num_RatioY.Value;
-            m_settings.PerZoom = this.num_RatioZoom.Value;
-            m_settings.FPS = this.num_FPS.Value;
-            m_settings.Rewind = this.num_RewindRatio.Value;
-            m_settings.ShowTimeLine = this.check_Bar.Checked;
-            m_settings.BarHeight = this.num_BarHeight.Value;
-            m_settings.Homing = this.check_Homing.Checked;
-            m_settings.Fullscreen = this.check_FullScreen.Checked;
+            settings.EnableCaching = this.check_Caching.Checked;
+            settings.CachingFirst = this.check_First.Checked;
+            settings.CachingLast = this.check_Last.Checked;
+            settings.CachingBackword = this.num_CacheBackward.Value;
+            settings.CachingForword = this.num_CacheForward.Value;
+            settings.MoveRatioX = this.num_RatioX.Value;
+            settings.MoveRatioY = this.num_RatioY.Value;
+            settings.PerZoom = this.num_RatioZoom.Value;
+            settings.FPS = this.num_FPS.Value;
+            settings.Rewind = this.num_RewindRatio.Value;
+            settings.ShowTimeLine = this.check_Bar.Checked;
+            settings.BarHeight = this.num_BarHeight.Value;
+            settings.Homing = this.check_Homing.Checked;
+            settings.Fullscreen = this.check_FullScreen.Checked;
             // The enum's integer is what gets stored, so reordering SortOption members changes the
             // meaning of saved preferences.
-            m_settings.SortOption = (int)this.SelectedSortOption;
+            settings.SortOption = (int)this.SelectedSortOption;
         }
 
         private static void raiseEvent(EventHandler handler, object sender, EventArgs e)
