@@ -231,7 +231,7 @@ namespace PeldaVia
         /// <summary>
         /// 設定檔案列表元件的共通設定。
         /// </summary>
-        private void NewItemPublicSetting(ListItem item)
+        private void NewItemCommonSetting(ListItem item)
         {
             // The counter is never reset, so num keeps rising across folder loads and is unique
             // for the life of this window.
@@ -248,7 +248,7 @@ namespace PeldaVia
         {
             var item = new ListItem();
 
-            NewItemPublicSetting(item);
+            NewItemCommonSetting(item);
 
             item.Type = ListItem.listItemType.Directory;
             // At a drive root the parent item holds the literal "MyComputer" as its path, and its
@@ -273,7 +273,7 @@ namespace PeldaVia
         {
             var item = new ListItem();
 
-            NewItemPublicSetting(item);
+            NewItemCommonSetting(item);
 
             item.Type = ListItem.listItemType.Directory;
             item.Item = dir.FullName;
@@ -293,7 +293,7 @@ namespace PeldaVia
         private ListItem NewItem(FileInfo file)
         {
             var item = new ListItem();
-            NewItemPublicSetting(item);
+            NewItemCommonSetting(item);
 
             item.Type = IsImage(file.Name) ? ListItem.listItemType.Image : ListItem.listItemType.File;
             item.Item = file.FullName;
@@ -317,7 +317,7 @@ namespace PeldaVia
         private ListItem NewItem(DriveInfo drive)
         {
             var item = new ListItem();
-            NewItemPublicSetting(item);
+            NewItemCommonSetting(item);
 
             item.Type = ListItem.listItemType.Directory;
             item.Item = drive.Name;
